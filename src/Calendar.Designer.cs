@@ -2,6 +2,7 @@ namespace Advocate {
   partial class Calendar {
     private System.ComponentModel.IContainer components = null;
     private System.Windows.Forms.Button MainForm;
+    private System.Windows.Forms.Button Enter;
     private System.Windows.Forms.ComboBox categories;
     private System.Windows.Forms.ComboBox names;
     private System.Windows.Forms.RichTextBox richTextBox1;
@@ -20,6 +21,7 @@ namespace Advocate {
       this.names = new System.Windows.Forms.ComboBox();
       this.categories = new System.Windows.Forms.ComboBox();
       this.MainForm = new System.Windows.Forms.Button();
+      this.Enter = new System.Windows.Forms.Button();
       this.SuspendLayout();
       // 
       // monthCalendar1
@@ -72,12 +74,24 @@ namespace Advocate {
       this.MainForm.UseVisualStyleBackColor = true;
       this.MainForm.Click += new System.EventHandler(this.MainFormClick);
       // 
+      // Enter
+      // 
+      this.Enter.Font = new System.Drawing.Font("Microsoft Sans Serif", 14.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+      this.Enter.Location = new System.Drawing.Point(-1, 229);
+      this.Enter.Name = "Enter";
+      this.Enter.Size = new System.Drawing.Size(83, 34);
+      this.Enter.TabIndex = 4;
+      this.Enter.Text = "Enter";
+      this.Enter.UseVisualStyleBackColor = true;
+      this.Enter.Click += new System.EventHandler(this.EnterClick);
+      // 
       // Calendar
       // 
       this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
       this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
       this.ClientSize = new System.Drawing.Size(1341, 746);
       this.Controls.Add(this.MainForm);
+      this.Controls.Add(this.Enter);
       this.Controls.Add(this.categories);
       this.Controls.Add(this.names);
       this.Controls.Add(this.richTextBox1);

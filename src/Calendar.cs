@@ -241,7 +241,9 @@ namespace Advocate {
     }
     private void releaseObject(object obj) {
       try {
-        System.Runtime.InteropServices.Marshal.ReleaseComObject(obj);
+        if(System.Runtime.InteropServices.Marshal.IsComObject(obj)) {
+          System.Runtime.InteropServices.Marshal.ReleaseComObject(obj);
+        }
         obj = null;
       } catch(Exception ex) {
         obj = null;

@@ -254,7 +254,8 @@ namespace Advocate
 		{
 			try
 			{
-				Marshal.ReleaseComObject(obj);
+				if(Marshal.IsComObject(obj))
+					Marshal.ReleaseComObject(obj);
 				obj = null;
 			}
 			catch (Exception ex)
