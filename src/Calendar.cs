@@ -295,6 +295,7 @@ namespace Advocate {
       if(isReady && File.Exists(Directory.GetCurrentDirectory() + "/Cases.xls")) {
         // The box stays hidden while the text is rebuilt and recoloured.
         richTextBox1.Visible = false;
+        array.Clear();
         DateTime date = monthCalendar1.SelectionStart;
         string d = date.Date.ToString("yyyy_MM_dd");
         string n = names.SelectedItem.ToString();
@@ -327,14 +328,7 @@ namespace Advocate {
             int tempDay = day + init - 1;
             for(int q = init; q < 7; q++) {
               tempDay++;
-              if(tempDay == 0) {
-                mon = mon + 1;
-                if(mon > 12) {
-                  mon = 1;
-                  yr = yr + 1;
-                }
-              }
-              if(tempDay < 0) {
+              if(tempDay <= 0) {
                 tempDay = 31 + tempDay;
                 mon = mon - 1;
                 if(mon < 1) {
@@ -412,15 +406,15 @@ namespace Advocate {
           richTextBox1.SelectionStart = int.Parse(array[j].ToString().Split(' ')[1]);
           richTextBox1.SelectionLength = int.Parse(array[j].ToString().Split(' ')[2]);
           if(array[j].ToString().Split(' ')[0] == "1") {
-            richTextBox1.SelectionFont = new System.Drawing.Font(richTextBox1.SelectionFont.Name, 12);
+            richTextBox1.SelectionFont = new System.Drawing.Font(richTextBox1.Font.Name, 12);
             richTextBox1.SelectionColor = Color.Blue;
             richTextBox1.DeselectAll();
           } else if(array[j].ToString().Split(' ')[0] == "2") {
-            richTextBox1.SelectionFont = new System.Drawing.Font(richTextBox1.SelectionFont.Name, 12);
+            richTextBox1.SelectionFont = new System.Drawing.Font(richTextBox1.Font.Name, 12);
             richTextBox1.SelectionColor = Color.Green;
             richTextBox1.DeselectAll();
           } else {
-            richTextBox1.SelectionFont = new System.Drawing.Font(richTextBox1.SelectionFont.Name, 8);
+            richTextBox1.SelectionFont = new System.Drawing.Font(richTextBox1.Font.Name, 8);
             richTextBox1.SelectionColor = Color.Red;
             richTextBox1.DeselectAll();
           }

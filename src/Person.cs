@@ -286,7 +286,8 @@ namespace Advocate
 			this.rtbAddress.Text="";
 			this.tbEmail.Text="";
 			this.tbMobile.Text="";
-			if(this.cbClient.SelectedItem.ToString()=="New Entry")
+			// Under Mono, removing the chosen name from cbClient raises this with nothing selected.
+			if(this.cbClient.SelectedItem==null || this.cbClient.SelectedItem.ToString()=="New Entry")
 				return;
 			try
 			{

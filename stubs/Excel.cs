@@ -185,8 +185,15 @@ namespace Microsoft.Office.Interop.Excel {
           sheet.RemoveRow(line);
         }
       }
-      if(row + rows <= sheet.LastRowNum) {
-        sheet.ShiftRows(row + rows, sheet.LastRowNum, -rows);
+      int last = sheet.LastRowNum;
+      if(row + rows <= last) {
+        sheet.ShiftRows(row + rows, last, -rows);
+        // The rows that moved up leave empty rows behind at the end.
+        for(int r = last - rows + 1; r <= last; r++) {
+          if(sheet.GetRow(r) != null) {
+            sheet.RemoveRow(sheet.GetRow(r));
+          }
+        }
       }
     }
   }
