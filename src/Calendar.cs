@@ -295,7 +295,6 @@ namespace Advocate {
       if(isReady && File.Exists(Directory.GetCurrentDirectory() + "/Cases.xls")) {
         // The box stays hidden while the text is rebuilt and recoloured.
         richTextBox1.Visible = false;
-        array.Clear();
         DateTime date = monthCalendar1.SelectionStart;
         string d = date.Date.ToString("yyyy_MM_dd");
         string n = names.SelectedItem.ToString();

@@ -88,6 +88,7 @@ namespace Advocate.Tests {
       WritePeopleAndCases();
       string shown;
       using(Calendar calendar = Load(new DateTime(2026, 3, 10), out shown)) {
+        Assert.True(Field<RichTextBox>(calendar, "richTextBox1").Visible);
         Assert.Contains("First hearing", Hearings(calendar));
         Assert.Contains("Second hearing", Hearings(calendar));
         Assert.Contains("10 Mar, 2026", Hearings(calendar));
