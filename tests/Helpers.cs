@@ -33,7 +33,11 @@ namespace Advocate.Tests {
     public void Dispose() {
       // Application.Exit, as the trial check calls it, leaves quit messages that end this
       // thread's next message loops at once; throwaway dialogs take them.
-      while(Dismiss(() => new Form().ShowDialog()).Count == 0) {
+      while(Dismiss(() => {
+        using(Form form = new Form()) {
+          form.ShowDialog();
+        }
+      }).Count == 0) {
       }
       Directory.SetCurrentDirectory(previous);
       Directory.Delete(Root, true);
