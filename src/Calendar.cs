@@ -87,6 +87,7 @@ namespace Advocate {
       isReady = false;
       DateTime date = monthCalendar1.SelectionStart;
       Cache.currDate = date.Date.ToString("yyyy_MM_dd");
+      _Application excel = null;
       try {
         AddDateToCache(Cache.currDate);
         int PrevYear = int.Parse(prevDate.Split('_')[0]);
@@ -118,7 +119,7 @@ namespace Advocate {
         if(!Directory.Exists("C:/Advocate Files")) {
           Directory.CreateDirectory("C:/Advocate Files");
         }
-        _Application excel = new Microsoft.Office.Interop.Excel.Application();
+        excel = new Microsoft.Office.Interop.Excel.Application();
         Workbook wb = null;
         Worksheet ws = null;
         Range rng;
@@ -166,17 +167,26 @@ namespace Advocate {
         releaseObject(ws);
         releaseObject(wb);
         releaseObject(excel);
+        excel = null;
       } catch(Exception ex) {
         MessageBox.Show("Couldn't Save", "Status");
+      } finally {
+        // After a missing file or a failed read, Excel is still running.
+        if(excel != null) {
+          excel.Quit();
+          releaseObject(excel);
+        }
       }
       if(File.Exists(Directory.GetCurrentDirectory() + "/Replace_Files/SMS.txt")) {
         StreamReader re = new StreamReader(Directory.GetCurrentDirectory() + "/Replace_Files/SMS.txt");
         String input = null;
         while((input = re.ReadLine()) != null) {
-          // Every line must contain '='. Keys and values are trimmed and uppercased, and a
-          // repeated key keeps the later value. This runs outside the try block.
-          Cache.GetSmsMap()[input.Split('=')[0].Trim().ToUpper()] =
-            input.Split('=')[1].Trim().ToUpper();
+          // A line without '=', such as a blank one, is skipped. Keys and values are trimmed and
+          // uppercased, and a repeated key keeps the later value.
+          if(input.Contains("=")) {
+            Cache.GetSmsMap()[input.Split('=')[0].Trim().ToUpper()] =
+              input.Split('=')[1].Trim().ToUpper();
+          }
         }
         re.Close();
       }
@@ -184,8 +194,10 @@ namespace Advocate {
         StreamReader re = new StreamReader(Directory.GetCurrentDirectory() + "/Replace_Files/Email.txt");
         String input = null;
         while((input = re.ReadLine()) != null) {
-          Cache.GetEmailMap()[input.Split('=')[0].Trim().ToUpper()] =
-            input.Split('=')[1].Trim().ToUpper();
+          if(input.Contains("=")) {
+            Cache.GetEmailMap()[input.Split('=')[0].Trim().ToUpper()] =
+              input.Split('=')[1].Trim().ToUpper();
+          }
         }
         re.Close();
       }
@@ -193,8 +205,10 @@ namespace Advocate {
         StreamReader re = new StreamReader(Directory.GetCurrentDirectory() + "/Replace_Files/Letter.txt");
         String input = null;
         while((input = re.ReadLine()) != null) {
-          Cache.GetLetterMap()[input.Split('=')[0].Trim().ToUpper()] =
-            input.Split('=')[1].Trim().ToUpper();
+          if(input.Contains("=")) {
+            Cache.GetLetterMap()[input.Split('=')[0].Trim().ToUpper()] =
+              input.Split('=')[1].Trim().ToUpper();
+          }
         }
         re.Close();
       }
@@ -299,8 +313,9 @@ namespace Advocate {
         string d = date.Date.ToString("yyyy_MM_dd");
         string n = names.SelectedItem.ToString();
         string c = categories.SelectedItem.ToString();
+        _Application excel = null;
         try {
-          _Application excel = new Microsoft.Office.Interop.Excel.Application();
+          excel = new Microsoft.Office.Interop.Excel.Application();
           Workbook wb = null;
           Worksheet ws = null;
           Range rng;
@@ -363,8 +378,10 @@ namespace Advocate {
                 String msg = ((Range) ws.Cells[i, 7]).Value.ToString().ToString();
                 // Substring match, so column 5 may list several dates.
                 if(ds != null && ds.Contains(d)) {
+                  // Column 2's ids are compared whole, so id 2 does not match 12.
                   if(n.Equals("All Advocates") ||
-                    (clients != null) && (clients.Trim().Contains(Cache.GetAdvocateIdMap()[n.Trim()].ToString()))) {
+                    (clients != null) && (Array.IndexOf(System.Text.RegularExpressions.Regex.Split(clients.Trim(), "\\D+"),
+                      Cache.GetAdvocateIdMap()[n.Trim()].ToString()) >= 0)) {
                     if((category != null) && category.Trim() == c.Trim() || c.Equals("All Categories")) {
                       int a;
                       if(!hasFound) {
@@ -396,8 +413,14 @@ namespace Advocate {
           releaseObject(ws);
           releaseObject(wb);
           releaseObject(excel);
+          excel = null;
         } catch(Exception ex) {
           MessageBox.Show("Couldn't Save", "Status");
+        } finally {
+          if(excel != null) {
+            excel.Quit();
+            releaseObject(excel);
+          }
         }
         // Formatting is replayed after the text is complete, because each assignment to Text drops
         // earlier formatting.

@@ -68,9 +68,10 @@ namespace Advocate
 		{
 			if(this.tbName.Text==null || this.tbName.Text.Trim().Length==0)
 				return;
+			MSExcel.Application Excel = null;
 			try
 			{
-				MSExcel.Application Excel = new MSExcel.Application();
+				Excel = new MSExcel.Application();
 				Microsoft.Office.Interop.Excel.Workbook workBook;
 				Microsoft.Office.Interop.Excel.Worksheet ws;
 				Microsoft.Office.Interop.Excel.Range range;
@@ -158,17 +159,25 @@ namespace Advocate
 				releaseObject(ws);
 				releaseObject(workBook);
 				releaseObject(Excel);
+				Excel = null;
 				// Captured before the delete below, because the delete clears tbName and the name
 				// is still needed for cbClient.
 				string tempName = this.tbName.Text.Trim();
+				// The older row is in Clients.xls for a listed client, whatever category is chosen
+				// now, and in Advocates.xls otherwise.
+				bool wasClient = Cache.GetClientsList().Contains(this.tbName.Text);
 				if(this.cbCategory.SelectedItem.ToString()=="Client")
 				{
 					Cache.GetClientsList().Add(this.tbName.Text);
-					// The delete scans from the top and stops at the first match, so it removes
-					// the older row of this name rather than the one just appended.
+					// In the workbook just written, the delete scans from the top and stops at the
+					// first match, so it removes the older row of this name rather than the one just
+					// appended.
 					if(this.cbClient.Items.Contains(this.tbName.Text.Trim()))
 					{
-						DeleteFromClients(this.tbName.Text.Trim());
+						if(wasClient)
+							DeleteFromClients(this.tbName.Text.Trim());
+						else
+							DeleteFromAdvocates(this.tbName.Text.Trim());
 					}
 				}
 				else
@@ -176,7 +185,10 @@ namespace Advocate
 					Cache.GetNamesList().Add(this.tbName.Text);
 					if(this.cbClient.Items.Contains(this.tbName.Text.Trim()))
 					{
-						DeleteFromAdvocates(this.tbName.Text.Trim());
+						if(wasClient)
+							DeleteFromClients(this.tbName.Text.Trim());
+						else
+							DeleteFromAdvocates(this.tbName.Text.Trim());
 					}
 				}
 				this.cbClient.Items.Add(tempName);
@@ -194,12 +206,20 @@ namespace Advocate
 			{
 				MessageBox.Show("Couldn't Save","Status");
 			}
+			finally
+			{
+				if(Excel!=null)
+				{
+					Excel.Quit();
+					releaseObject(Excel);
+				}
+			}
 			// Rebuilds the name-to-row and row-to-name lookups from both workbooks. This runs even
 			// when the save above failed. Row 1 is the header, so rows start at 2, and row numbers
 			// are stored as strings in the reverse maps.
 			try
 			{
-				MSExcel.Application Excel = new MSExcel.ApplicationClass();
+				Excel = new MSExcel.ApplicationClass();
 				MSExcel.Workbook workBook;
 				
 				// A missing file returns here without refreshing either lookup.
@@ -240,10 +260,19 @@ namespace Advocate
 				releaseObject(ws);
 				releaseObject(workBook);
 				releaseObject(Excel);
+				Excel = null;
 			}
 			catch(Exception ex)
 			{
 				MessageBox.Show("Couldn't Save","Status");
+			}
+			finally
+			{
+				if(Excel!=null)
+				{
+					Excel.Quit();
+					releaseObject(Excel);
+				}
 			}
 		}
 		/// <summary>
@@ -289,9 +318,10 @@ namespace Advocate
 			// Under Mono, removing the chosen name from cbClient raises this with nothing selected.
 			if(this.cbClient.SelectedItem==null || this.cbClient.SelectedItem.ToString()=="New Entry")
 				return;
+			MSExcel.Application Excel = null;
 			try
 			{
-				MSExcel.Application Excel = new MSExcel.Application();
+				Excel = new MSExcel.Application();
 				Microsoft.Office.Interop.Excel.Workbook workBook;
 				if(System.IO.File.Exists(System.IO.Directory.GetCurrentDirectory()+"/Clients.xls"))
 					workBook = Excel.Workbooks.Open(System.IO.Directory.GetCurrentDirectory()+"/Clients.xls",0,false,5,"","",true,Microsoft.Office.Interop.Excel.XlPlatform.xlWindows,"\t",false,false,0,true,1,0);
@@ -342,6 +372,9 @@ namespace Advocate
 				}
 				else
 				{
+					workBook.Close(true,null,null);
+					releaseObject(ws);
+					releaseObject(workBook);
 					if(System.IO.File.Exists(System.IO.Directory.GetCurrentDirectory()+"/Advocates.xls"))
 						workBook = Excel.Workbooks.Open(System.IO.Directory.GetCurrentDirectory()+"/Advocates.xls",0,false,5,"","",true,Microsoft.Office.Interop.Excel.XlPlatform.xlWindows,"\t",false,false,0,true,1,0);
 					else
@@ -354,7 +387,7 @@ namespace Advocate
 						if(this.cbClient.SelectedItem.ToString()==((Microsoft.Office.Interop.Excel.Range) ws.Cells[i,1]).Value.ToString())
 						{break;}
 					}
-					if(i>0)
+					if(i<=range.Rows.Count)
 					{
 						this.tbName.Text = ((Microsoft.Office.Interop.Excel.Range) ws.Cells[i,1]).Value.ToString();
 						if(((Microsoft.Office.Interop.Excel.Range) ws.Cells[i,2]).Value.ToString()=="Client")
@@ -392,10 +425,19 @@ namespace Advocate
 				releaseObject(ws);
 				releaseObject(workBook);
 				releaseObject(Excel);
+				Excel = null;
 			}
 			catch(Exception ex)
 			{
 				MessageBox.Show("Couldn't Save","Status");
+			}
+			finally
+			{
+				if(Excel!=null)
+				{
+					Excel.Quit();
+					releaseObject(Excel);
+				}
 			}
 		}
 		/// <summary>
@@ -406,9 +448,10 @@ namespace Advocate
 		{
 			if(this.cbClient.SelectedItem.ToString()=="New Entry")
 				return;
+			MSExcel.Application Excel = null;
 			try
 			{
-				MSExcel.Application Excel = new MSExcel.Application();
+				Excel = new MSExcel.Application();
 				Microsoft.Office.Interop.Excel.Workbook workBook;
 				
 				if(System.IO.File.Exists(System.IO.Directory.GetCurrentDirectory()+"/Advocates.xls"))
@@ -441,6 +484,7 @@ namespace Advocate
 				releaseObject(ws);
 				releaseObject(workBook);
 				releaseObject(Excel);
+				Excel = null;
 				Cache.GetNamesList().Remove(this.tbName.Text);
 				this.cbClient.Items.Remove(this.cbClient.SelectedItem.ToString());
 				this.tbName.Text="";
@@ -457,6 +501,14 @@ namespace Advocate
 			{
 				MessageBox.Show("Couldn't Save","Status");
 			}
+			finally
+			{
+				if(Excel!=null)
+				{
+					Excel.Quit();
+					releaseObject(Excel);
+				}
+			}
 		}
 		/// <summary>
 		/// Same as DeleteFromAdvocates, but for Clients.xls and the clients list.
@@ -465,9 +517,10 @@ namespace Advocate
 		{
 			if(this.cbClient.SelectedItem.ToString()=="New Entry")
 				return;
+			MSExcel.Application Excel = null;
 			try
 			{
-				MSExcel.Application Excel = new MSExcel.Application();
+				Excel = new MSExcel.Application();
 				Microsoft.Office.Interop.Excel.Workbook workBook;
 				
 				if(System.IO.File.Exists(System.IO.Directory.GetCurrentDirectory()+"/Clients.xls"))
@@ -496,6 +549,7 @@ namespace Advocate
 				releaseObject(ws);
 				releaseObject(workBook);
 				releaseObject(Excel);
+				Excel = null;
 				Cache.GetClientsList().Remove(this.tbName.Text);
 				this.cbClient.Items.Remove(this.cbClient.SelectedItem.ToString());
 				this.tbName.Text="";
@@ -512,6 +566,14 @@ namespace Advocate
 			{
 				MessageBox.Show("Couldn't Save","Status");
 			}
+			finally
+			{
+				if(Excel!=null)
+				{
+					Excel.Quit();
+					releaseObject(Excel);
+				}
+			}
 		}
 		/// <summary>
 		/// Fills cbClient with the names from both workbooks, skipping each header row. One Excel
@@ -523,9 +585,10 @@ namespace Advocate
 			// cbClient is sorted, so "New Entry" is selected by value rather than position.
 			this.cbClient.Items.Add("New Entry");
 			this.cbTitle.SelectedIndex=0;
+			MSExcel.Application Excel = null;
 			try
 			{
-				MSExcel.Application Excel = new MSExcel.ApplicationClass();
+				Excel = new MSExcel.ApplicationClass();
 				Microsoft.Office.Interop.Excel.Workbook workBook;
 				
 				if(System.IO.File.Exists(System.IO.Directory.GetCurrentDirectory()+"/Clients.xls"))
@@ -558,15 +621,24 @@ namespace Advocate
 				releaseObject(ws);
 				releaseObject(workBook);
 				releaseObject(Excel);
+				Excel = null;
 			}
 			catch(Exception ex)
 			{
 				MessageBox.Show("Couldn't Save","Status");
 			}
-			// Selecting "New Entry" raises SelectedIndexChanged, which clears the form and returns
-			// before opening any workbook.
-			this.cbClient.SelectedItem="New Entry";
-			this.cbCategory.SelectedIndex=0;
+			finally
+			{
+				if(Excel!=null)
+				{
+					Excel.Quit();
+					releaseObject(Excel);
+				}
+				// Selecting "New Entry" raises SelectedIndexChanged, which clears the form and returns
+				// before opening any workbook. This runs after a missing file's return too.
+				this.cbClient.SelectedItem="New Entry";
+				this.cbCategory.SelectedIndex=0;
+			}
 		}
 		/// <summary>
 		/// The workbook is chosen by the selected category, not by which file actually holds the

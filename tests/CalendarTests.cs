@@ -25,7 +25,8 @@ namespace Advocate.Tests {
       WriteBook("Cases.xls",
         new object[] { "ABC-1234-2015", "2", null, "Civil", "2026_03_10", null, "First hearing" },
         new object[] { "DEF-5678-2016", 3, null, "Criminal", "2026_03_08 2026_03_12", null, "Second hearing" },
-        new object[] { "GHI-4321-2017", "2", null, "Civil", "2026_03_20", null, "Later hearing" });
+        new object[] { "GHI-4321-2017", "2", null, "Civil", "2026_03_20", null, "Later hearing" },
+        new object[] { "JKL-1111-2018", "12", null, "Civil", "2026_03_11", null, "Other hearing" });
       File.WriteAllLines("Categories.txt", new[] { "Civil", "Criminal" });
     }
 
@@ -68,7 +69,7 @@ namespace Advocate.Tests {
     public void LoadFillsTheBoxesAndCache() {
       WritePeopleAndCases();
       Directory.CreateDirectory("Replace_Files");
-      File.WriteAllLines("Replace_Files/SMS.txt", new[] { "name = Client Name" });
+      File.WriteAllLines("Replace_Files/SMS.txt", new[] { "name = Client Name", "" });
       File.WriteAllLines("Messages.txt", new[] { "Hello", "more of hello", "", "Reminder" });
       string shown;
       using(Calendar calendar = Load(new DateTime(2026, 3, 10), out shown)) {
@@ -97,6 +98,11 @@ namespace Advocate.Tests {
         Field<ComboBox>(calendar, "names").SelectedItem = "Sharma";
         Assert.DoesNotContain("First hearing", Hearings(calendar));
         Assert.Contains("Second hearing", Hearings(calendar));
+
+        // Mehta's id is 2: a row of id 12 is not his.
+        Field<ComboBox>(calendar, "names").SelectedItem = "Mehta";
+        Assert.Contains("First hearing", Hearings(calendar));
+        Assert.DoesNotContain("Other hearing", Hearings(calendar));
 
         Field<ComboBox>(calendar, "names").SelectedItem = "All Advocates";
         Field<ComboBox>(calendar, "categories").SelectedItem = "Civil";

@@ -13,6 +13,9 @@ namespace Advocate.Tests {
         new object[] { "Kumar", "Client", "Mrs.", "Owner", "12 Mall Road", "k@a.in kumar@b.com", "98765 91234" });
       WriteBook("Advocates.xls",
         new object[] { "Mehta", "Advocate", "Dr.", "Senior", "Court Lane", null, 55555 });
+      // The Calendar's load has listed both before Person can be opened.
+      Cache.GetClientsList().Add("Kumar");
+      Cache.GetNamesList().Add("Mehta");
       Dismiss(() => person.Show());
     }
 
@@ -50,6 +53,14 @@ namespace Advocate.Tests {
       Assert.Equal("Dr.", Control<ComboBox>("cbTitle").SelectedItem);
       Assert.Empty(Items("lbEmail"));
       Assert.Equal(new[] { "55555" }, Items("lbMobile"));
+
+      // Without Clients.xls the form still starts on "New Entry", and Delete does nothing.
+      System.IO.File.Delete("Clients.xls");
+      using(Person other = new Person()) {
+        Dismiss(() => other.Show());
+        Assert.Equal("New Entry", Field<ComboBox>(other, "cbClient").SelectedItem);
+        Assert.Empty(Dismiss(() => Call(other, "BtnDeleteClick", other, EventArgs.Empty)));
+      }
     }
 
     [Fact]
@@ -76,6 +87,14 @@ namespace Advocate.Tests {
       Assert.Equal(new[] { "Kumar", "Client", "Mrs.", "Partner", "12 Mall Road", "k@a.in kumar@b.com", "98765 91234" },
         ReadBook("Clients.xls").Single());
       Assert.Equal(2, Cache.GetClientIdMap()["Kumar"]);
+
+      // A client saved as an advocate moves to Advocates.xls.
+      Choose("Kumar");
+      Control<ComboBox>("cbCategory").SelectedItem = "Advocate";
+      Dismiss(() => Click("BtnSubmitClick"));
+      Assert.Empty(ReadBook("Clients.xls"));
+      Assert.Equal(new[] { "Mehta", "Kumar" }, ReadBook("Advocates.xls").Select(row => row[0]).ToArray());
+      Assert.Equal("Advocate", ReadBook("Advocates.xls")[1][1]);
     }
 
     [Fact]
