@@ -1,8 +1,8 @@
 namespace Advocate {
   partial class Calendar {
     private System.ComponentModel.IContainer components = null;
-    private System.Windows.Forms.Button MainForm;
-    private System.Windows.Forms.Button Enter;
+    private System.Windows.Forms.Button mainForm;
+    private System.Windows.Forms.Button enter;
     private System.Windows.Forms.ComboBox categories;
     private System.Windows.Forms.ComboBox names;
     private System.Windows.Forms.RichTextBox richTextBox1;
@@ -20,8 +20,8 @@ namespace Advocate {
       this.richTextBox1 = new System.Windows.Forms.RichTextBox();
       this.names = new System.Windows.Forms.ComboBox();
       this.categories = new System.Windows.Forms.ComboBox();
-      this.MainForm = new System.Windows.Forms.Button();
-      this.Enter = new System.Windows.Forms.Button();
+      this.mainForm = new System.Windows.Forms.Button();
+      this.enter = new System.Windows.Forms.Button();
       this.SuspendLayout();
       // 
       // monthCalendar1
@@ -40,7 +40,7 @@ namespace Advocate {
       this.richTextBox1.Size = new System.Drawing.Size(1120, 749);
       this.richTextBox1.TabIndex = 1;
       this.richTextBox1.Text = "";
-      this.richTextBox1.LinkClicked += new System.Windows.Forms.LinkClickedEventHandler(this.LinkChanged);
+      this.richTextBox1.LinkClicked += new System.Windows.Forms.LinkClickedEventHandler(this.RichTextBox1LinkClicked);
       // 
       // names
       // 
@@ -63,35 +63,35 @@ namespace Advocate {
       this.categories.TabIndex = 3;
       this.categories.SelectedIndexChanged += new System.EventHandler(this.CategoriesSelectedIndexChanged);
       // 
-      // MainForm
+      // mainForm
       // 
-      this.MainForm.Font = new System.Drawing.Font("Microsoft Sans Serif", 14.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-      this.MainForm.Location = new System.Drawing.Point(88, 229);
-      this.MainForm.Name = "MainForm";
-      this.MainForm.Size = new System.Drawing.Size(138, 34);
-      this.MainForm.TabIndex = 5;
-      this.MainForm.Text = "Main Form";
-      this.MainForm.UseVisualStyleBackColor = true;
-      this.MainForm.Click += new System.EventHandler(this.MainFormClick);
+      this.mainForm.Font = new System.Drawing.Font("Microsoft Sans Serif", 14.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+      this.mainForm.Location = new System.Drawing.Point(88, 229);
+      this.mainForm.Name = "mainForm";
+      this.mainForm.Size = new System.Drawing.Size(138, 34);
+      this.mainForm.TabIndex = 5;
+      this.mainForm.Text = "Main Form";
+      this.mainForm.UseVisualStyleBackColor = true;
+      this.mainForm.Click += new System.EventHandler(this.MainFormClick);
       // 
-      // Enter
+      // enter
       // 
-      this.Enter.Font = new System.Drawing.Font("Microsoft Sans Serif", 14.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-      this.Enter.Location = new System.Drawing.Point(-1, 229);
-      this.Enter.Name = "Enter";
-      this.Enter.Size = new System.Drawing.Size(83, 34);
-      this.Enter.TabIndex = 4;
-      this.Enter.Text = "Enter";
-      this.Enter.UseVisualStyleBackColor = true;
-      this.Enter.Click += new System.EventHandler(this.EnterClick);
+      this.enter.Font = new System.Drawing.Font("Microsoft Sans Serif", 14.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+      this.enter.Location = new System.Drawing.Point(-1, 229);
+      this.enter.Name = "enter";
+      this.enter.Size = new System.Drawing.Size(83, 34);
+      this.enter.TabIndex = 4;
+      this.enter.Text = "Enter";
+      this.enter.UseVisualStyleBackColor = true;
+      this.enter.Click += new System.EventHandler(this.EnterClick);
       // 
       // Calendar
       // 
       this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
       this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
       this.ClientSize = new System.Drawing.Size(1341, 746);
-      this.Controls.Add(this.MainForm);
-      this.Controls.Add(this.Enter);
+      this.Controls.Add(this.mainForm);
+      this.Controls.Add(this.enter);
       this.Controls.Add(this.categories);
       this.Controls.Add(this.names);
       this.Controls.Add(this.richTextBox1);

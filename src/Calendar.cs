@@ -43,9 +43,9 @@ namespace Advocate {
     private bool isReady = false;
     private bool isFirstLoad = false;
     private bool isDate = true;
-    private Hashtable table = new Hashtable();
+    private Hashtable caseDates = new Hashtable();
     private String prevDate = "";
-    private string temp = "";
+    private string caseKey = "";
     private void AddDateToCache(String date) {
       bool exit = false;
       string Dir = Directory.GetCurrentDirectory();
@@ -136,9 +136,9 @@ namespace Advocate {
         // Row 1 is a header. The row number is the id, so reordering the sheet changes ids. If a
         // name appears twice, the later row wins in the name-to-id map.
         for(int j = 2; j <= rng.Rows.Count; j++) {
-          Cache.GetClientsList().Add(((Range) ws.Cells[j, 1]).Value.ToString().ToString());
-          Cache.GetClientIdMap()[((Range) ws.Cells[j, 1]).Value.ToString().ToString()] = j;
-          Cache.GetIdClientMap()[j + ""] = ((Range) ws.Cells[j, 1]).Value.ToString().ToString();
+          Cache.GetClientsList().Add(((Range) ws.Cells[j, 1]).Value.ToString());
+          Cache.GetClientIdMap()[((Range) ws.Cells[j, 1]).Value.ToString()] = j;
+          Cache.GetIdClientMap()[j + ""] = ((Range) ws.Cells[j, 1]).Value.ToString();
         }
         // Close the workbook, quit Excel, then release the COM objects, so no Excel process is
         // left behind.
@@ -158,9 +158,9 @@ namespace Advocate {
         ws = (Worksheet) wb.Worksheets[1];
         rng = ws.UsedRange;
         for(int j = 2; j <= rng.Rows.Count; j++) {
-          Cache.GetNamesList().Add(((Range) ws.Cells[j, 1]).Value.ToString().ToString());
-          Cache.GetAdvocateIdMap()[((Range) ws.Cells[j, 1]).Value.ToString().ToString()] = j;
-          Cache.GetIdAdvocateMap()[j + ""] = ((Range) ws.Cells[j, 1]).Value.ToString().ToString();
+          Cache.GetNamesList().Add(((Range) ws.Cells[j, 1]).Value.ToString());
+          Cache.GetAdvocateIdMap()[((Range) ws.Cells[j, 1]).Value.ToString()] = j;
+          Cache.GetIdAdvocateMap()[j + ""] = ((Range) ws.Cells[j, 1]).Value.ToString();
         }
         wb.Close(true, null, null);
         excel.Quit();
@@ -304,7 +304,7 @@ namespace Advocate {
       }
       return arr[2] + " " + arr[1] + ", " + arr[0];
     }
-    private ArrayList array = new ArrayList();
+    private ArrayList formats = new ArrayList();
     private void ItemsChanged() {
       if(isReady && File.Exists(Directory.GetCurrentDirectory() + "/Cases.xls")) {
         // The box stays hidden while the text is rebuilt and recoloured.
@@ -367,41 +367,39 @@ namespace Advocate {
               // Columns are 1 link key, 2 advocate ids, 4 category, 5 dates and 7 message, with
               // row 1 as a header.
               for(int i = 2; i <= rng.Rows.Count; i++) {
-                String advocate = ((Range) ws.Cells[i, 1]).Value.ToString().ToString();
-                String ds = ((Range) ws.Cells[i, 5]).Value.ToString().ToString();
-                String clients = "";
+                String link = ((Range) ws.Cells[i, 1]).Value.ToString();
+                String ds = ((Range) ws.Cells[i, 5]).Value.ToString();
+                String advocateIds = "";
                 if(((Range) ws.Cells[i, 2]).Value != null) {
-                  clients = ((Range) ws.Cells[i, 2]).Value.ToString();
+                  advocateIds = ((Range) ws.Cells[i, 2]).Value.ToString();
                 }
-                String category = ((Range) ws.Cells[i, 4]).Value.ToString().ToString();
-                String link = advocate;
-                String msg = ((Range) ws.Cells[i, 7]).Value.ToString().ToString();
+                String category = ((Range) ws.Cells[i, 4]).Value.ToString();
+                String msg = ((Range) ws.Cells[i, 7]).Value.ToString();
                 // Substring match, so column 5 may list several dates.
                 if(ds != null && ds.Contains(d)) {
                   // Column 2's ids are compared whole, so id 2 does not match 12.
                   if(n.Equals("All Advocates") ||
-                    (clients != null) && (Array.IndexOf(System.Text.RegularExpressions.Regex.Split(clients.Trim(), "\\D+"),
+                    (advocateIds != null) && (Array.IndexOf(System.Text.RegularExpressions.Regex.Split(advocateIds.Trim(), "\\D+"),
                       Cache.GetAdvocateIdMap()[n.Trim()].ToString()) >= 0)) {
                     if((category != null) && category.Trim() == c.Trim() || c.Equals("All Categories")) {
-                      int a;
                       if(!hasFound) {
                         richTextBox1.SelectionStart = richTextBox1.Text.Length;
-                        int b = richTextBox1.Text.Length;
+                        int headingStart = richTextBox1.Text.Length;
                         richTextBox1.Text += "\n" + GetUserFriendlyDate(d) + "\n";
-                        int d1 = richTextBox1.Text.Length - b;
+                        int headingLength = richTextBox1.Text.Length - headingStart;
                         // Each record is "type start length": 1 is the date heading, 2 the
                         // message, 3 the link. They are applied once all text is in place.
-                        array.Add("1 " + b + " " + d1);
+                        formats.Add("1 " + headingStart + " " + headingLength);
                         hasFound = true;
                       }
-                      a = richTextBox1.Text.Length;
+                      int messageStart = richTextBox1.Text.Length;
                       richTextBox1.Text += msg;
-                      int m = richTextBox1.Text.Length;
+                      int linkStart = richTextBox1.Text.Length;
                       richTextBox1.Text += ("   http://" + link + ".com\n");
                       // A repeated key keeps the date cell of the last matching row.
-                      table[link] = ds;
-                      array.Add("2 " + a + " " + (m - a));
-                      array.Add("3 " + (m) + " " + (richTextBox1.Text.Length - (m)));
+                      caseDates[link] = ds;
+                      formats.Add("2 " + messageStart + " " + (linkStart - messageStart));
+                      formats.Add("3 " + linkStart + " " + (richTextBox1.Text.Length - linkStart));
                     }
                   }
                 }
@@ -424,14 +422,14 @@ namespace Advocate {
         }
         // Formatting is replayed after the text is complete, because each assignment to Text drops
         // earlier formatting.
-        for(int j = 0; j < array.Count; j++) {
-          richTextBox1.SelectionStart = int.Parse(array[j].ToString().Split(' ')[1]);
-          richTextBox1.SelectionLength = int.Parse(array[j].ToString().Split(' ')[2]);
-          if(array[j].ToString().Split(' ')[0] == "1") {
+        for(int j = 0; j < formats.Count; j++) {
+          richTextBox1.SelectionStart = int.Parse(formats[j].ToString().Split(' ')[1]);
+          richTextBox1.SelectionLength = int.Parse(formats[j].ToString().Split(' ')[2]);
+          if(formats[j].ToString().Split(' ')[0] == "1") {
             richTextBox1.SelectionFont = new System.Drawing.Font(richTextBox1.Font.Name, 12);
             richTextBox1.SelectionColor = Color.Blue;
             richTextBox1.DeselectAll();
-          } else if(array[j].ToString().Split(' ')[0] == "2") {
+          } else if(formats[j].ToString().Split(' ')[0] == "2") {
             richTextBox1.SelectionFont = new System.Drawing.Font(richTextBox1.Font.Name, 12);
             richTextBox1.SelectionColor = Color.Green;
             richTextBox1.DeselectAll();
@@ -454,16 +452,16 @@ namespace Advocate {
       isDate = true;
       ItemsChanged();
     }
-    private void LinkChanged(object sender, LinkClickedEventArgs e) {
+    private void RichTextBox1LinkClicked(object sender, LinkClickedEventArgs e) {
       string url = "http://phhc.gov.in/enq_caseno.php?";
       string l = e.LinkText;
       // This removes every '.' and every "com", not just the wrapper. The lookup below only finds
       // keys that contain neither.
-      temp = l.Replace("http://", "").Trim();
-      temp = temp.Replace(".", "");
-      temp = temp.Replace("com", "");
-      l = temp;
-      Cache.date = table[l].ToString();
+      caseKey = l.Replace("http://", "").Trim();
+      caseKey = caseKey.Replace(".", "");
+      caseKey = caseKey.Replace("com", "");
+      l = caseKey;
+      Cache.date = caseDates[l].ToString();
       // For example, "ABC-1234-2015" splits into 3 parts and gives var1=ABC&var2=1234&var3=2015.
       // The last part is cut to its first four characters, so it needs at least four.
       string[] arr = l.Split('-');
@@ -521,8 +519,6 @@ namespace Advocate {
       // from the clipboard.
       web.Document.ExecCommand("SelectAll", false, null);
       web.Document.ExecCommand("Copy", false, null);
-      DateTime date = monthCalendar1.SelectionStart;
-      string d = date.Date.ToString("yyyy_MM_dd");
       string n = names.SelectedItem.ToString();
       string c = categories.SelectedItem.ToString();
       Cache.fromCalendar = true;
@@ -541,9 +537,9 @@ namespace Advocate {
       } else {
         Cache.cat = c;
       }
-      // temp holds the key from the most recent click, not necessarily the one this page was
+      // caseKey holds the key from the most recent click, not necessarily the one this page was
       // loaded for.
-      Cache.link = temp;
+      Cache.link = caseKey;
       write.WriteLine(Clipboard.GetText());
       write.Close();
       Display dp = new Display();

@@ -126,7 +126,7 @@ namespace Advocate.Tests {
       string shown;
       using(Calendar calendar = Load(new DateTime(2026, 3, 10), out shown)) {
         Field<MonthCalendar>(calendar, "monthCalendar1").SetDate(new DateTime(2026, 3, 18));
-        Field<Button>(calendar, "Enter").PerformClick();
+        Field<Button>(calendar, "enter").PerformClick();
         Assert.Contains("Later hearing", Hearings(calendar));
         Assert.DoesNotContain("First hearing", Hearings(calendar));
       }
@@ -137,7 +137,7 @@ namespace Advocate.Tests {
       WritePeopleAndCases();
       string shown;
       using(Calendar calendar = Load(new DateTime(2026, 3, 10), out shown)) {
-        Dismiss(() => Call(calendar, "LinkChanged", calendar,
+        Dismiss(() => Call(calendar, "RichTextBox1LinkClicked", calendar,
           new LinkClickedEventArgs("http://DEF-5678-2016.com")));
         Assert.Equal("2026_03_08 2026_03_12", Cache.date);
       }
