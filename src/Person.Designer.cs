@@ -30,7 +30,7 @@ namespace Advocate
 			this.tbName = new System.Windows.Forms.TextBox();
 			this.lblName = new System.Windows.Forms.Label();
 			this.label4 = new System.Windows.Forms.Label();
-			this.cbClient = new System.Windows.Forms.ComboBox();
+			this.cbPerson = new System.Windows.Forms.ComboBox();
 			this.label1 = new System.Windows.Forms.Label();
 			this.label2 = new System.Windows.Forms.Label();
 			this.btnDelete = new System.Windows.Forms.Button();
@@ -156,15 +156,15 @@ namespace Advocate
 			this.label4.TabIndex = 38;
 			this.label4.Text = "Person:";
 			// 
-			// cbClient
+			// cbPerson
 			// 
-			this.cbClient.FormattingEnabled = true;
-			this.cbClient.Location = new System.Drawing.Point(90, -2);
-			this.cbClient.Name = "cbClient";
-			this.cbClient.Size = new System.Drawing.Size(225, 21);
-			this.cbClient.Sorted = true;
-			this.cbClient.TabIndex = 52;
-			this.cbClient.SelectedIndexChanged += new System.EventHandler(this.CbClientSelectedIndexChanged);
+			this.cbPerson.FormattingEnabled = true;
+			this.cbPerson.Location = new System.Drawing.Point(90, -2);
+			this.cbPerson.Name = "cbPerson";
+			this.cbPerson.Size = new System.Drawing.Size(225, 21);
+			this.cbPerson.Sorted = true;
+			this.cbPerson.TabIndex = 52;
+			this.cbPerson.SelectedIndexChanged += new System.EventHandler(this.CbPersonSelectedIndexChanged);
 			// 
 			// label1
 			// 
@@ -262,7 +262,7 @@ namespace Advocate
 			this.Controls.Add(this.btnDelete);
 			this.Controls.Add(this.label2);
 			this.Controls.Add(this.label1);
-			this.Controls.Add(this.cbClient);
+			this.Controls.Add(this.cbPerson);
 			this.Controls.Add(this.btnMobile);
 			this.Controls.Add(this.btnEmail);
 			this.Controls.Add(this.tbMobile);
@@ -291,7 +291,7 @@ namespace Advocate
 		private System.Windows.Forms.Label label3;
 		private System.Windows.Forms.Label label2;
 		private System.Windows.Forms.Label label1;
-		private System.Windows.Forms.ComboBox cbClient;
+		private System.Windows.Forms.ComboBox cbPerson;
 		private System.Windows.Forms.Label label4;
 		private System.Windows.Forms.Label lblName;
 		private System.Windows.Forms.TextBox tbName;

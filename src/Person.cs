@@ -60,7 +60,7 @@ namespace Advocate
 			}
 		}
 		/// <summary>
-		/// Appends a row to the category's workbook. If the name is already listed in cbClient, its
+		/// Appends a row to the category's workbook. If the name is already listed in cbPerson, its
 		/// earlier row is then removed, so saving an existing person replaces the entry. A blank
 		/// name does nothing.
 		/// </summary>
@@ -161,7 +161,7 @@ namespace Advocate
 				releaseObject(Excel);
 				Excel = null;
 				// Captured before the delete below, because the delete clears tbName and the name
-				// is still needed for cbClient.
+				// is still needed for cbPerson.
 				string tempName = this.tbName.Text.Trim();
 				// The older row is in Clients.xls for a listed client, whatever category is chosen
 				// now, and in Advocates.xls otherwise.
@@ -172,7 +172,7 @@ namespace Advocate
 					// In the workbook just written, the delete scans from the top and stops at the
 					// first match, so it removes the older row of this name rather than the one just
 					// appended.
-					if(this.cbClient.Items.Contains(this.tbName.Text.Trim()))
+					if(this.cbPerson.Items.Contains(this.tbName.Text.Trim()))
 					{
 						if(wasClient)
 							DeleteFromClients(this.tbName.Text.Trim());
@@ -183,7 +183,7 @@ namespace Advocate
 				else
 				{
 					Cache.GetNamesList().Add(this.tbName.Text);
-					if(this.cbClient.Items.Contains(this.tbName.Text.Trim()))
+					if(this.cbPerson.Items.Contains(this.tbName.Text.Trim()))
 					{
 						if(wasClient)
 							DeleteFromClients(this.tbName.Text.Trim());
@@ -191,7 +191,7 @@ namespace Advocate
 							DeleteFromAdvocates(this.tbName.Text.Trim());
 					}
 				}
-				this.cbClient.Items.Add(tempName);
+				this.cbPerson.Items.Add(tempName);
 				this.tbName.Text="";
 				this.lbEmail.Items.Clear();
 				this.lbMobile.Items.Clear();
@@ -199,7 +199,7 @@ namespace Advocate
 				this.rtbAddress.Text="";
 				this.tbEmail.Text="";
 				this.tbMobile.Text="";
-				this.cbClient.SelectedItem="New Entry";
+				this.cbPerson.SelectedItem="New Entry";
 				MessageBox.Show("Entry Saved","Status");
 			}
 			catch(Exception ex)
@@ -306,7 +306,7 @@ namespace Advocate
 		/// them from the first matching row. The Clients workbook is searched before the Advocates
 		/// one.
 		/// </summary>
-		void CbClientSelectedIndexChanged(object sender, EventArgs e)
+		void CbPersonSelectedIndexChanged(object sender, EventArgs e)
 		{
 			this.tbName.Text="";
 			this.lbEmail.Items.Clear();
@@ -315,8 +315,8 @@ namespace Advocate
 			this.rtbAddress.Text="";
 			this.tbEmail.Text="";
 			this.tbMobile.Text="";
-			// Under Mono, removing the chosen name from cbClient raises this with nothing selected.
-			if(this.cbClient.SelectedItem==null || this.cbClient.SelectedItem.ToString()=="New Entry")
+			// Under Mono, removing the chosen name from cbPerson raises this with nothing selected.
+			if(this.cbPerson.SelectedItem==null || this.cbPerson.SelectedItem.ToString()=="New Entry")
 				return;
 			MSExcel.Application Excel = null;
 			try
@@ -333,7 +333,7 @@ namespace Advocate
 				bool found=false;
 				for(i=2;i<=range.Rows.Count;i++)
 				{
-					if(this.cbClient.SelectedItem.ToString()==((Microsoft.Office.Interop.Excel.Range) ws.Cells[i,1]).Value.ToString())
+					if(this.cbPerson.SelectedItem.ToString()==((Microsoft.Office.Interop.Excel.Range) ws.Cells[i,1]).Value.ToString())
 					{found=true;break;}
 				}
 				if(found)
@@ -384,7 +384,7 @@ namespace Advocate
 					i=0;
 					for(i=2;i<=range.Rows.Count;i++)
 					{
-						if(this.cbClient.SelectedItem.ToString()==((Microsoft.Office.Interop.Excel.Range) ws.Cells[i,1]).Value.ToString())
+						if(this.cbPerson.SelectedItem.ToString()==((Microsoft.Office.Interop.Excel.Range) ws.Cells[i,1]).Value.ToString())
 						{break;}
 					}
 					if(i<=range.Rows.Count)
@@ -446,7 +446,7 @@ namespace Advocate
 		/// </summary>
 		void DeleteFromAdvocates(String name)
 		{
-			if(this.cbClient.SelectedItem.ToString()=="New Entry")
+			if(this.cbPerson.SelectedItem.ToString()=="New Entry")
 				return;
 			MSExcel.Application Excel = null;
 			try
@@ -486,7 +486,7 @@ namespace Advocate
 				releaseObject(Excel);
 				Excel = null;
 				Cache.GetNamesList().Remove(this.tbName.Text);
-				this.cbClient.Items.Remove(this.cbClient.SelectedItem.ToString());
+				this.cbPerson.Items.Remove(this.cbPerson.SelectedItem.ToString());
 				this.tbName.Text="";
 				this.lbEmail.Items.Clear();
 				this.lbMobile.Items.Clear();
@@ -494,7 +494,7 @@ namespace Advocate
 				this.rtbAddress.Text="";
 				this.tbEmail.Text="";
 				this.tbMobile.Text="";
-				this.cbClient.SelectedItem="New Entry";
+				this.cbPerson.SelectedItem="New Entry";
 				MessageBox.Show("Entry Deleted","Status");
 			}
 			catch(Exception ex)
@@ -515,7 +515,7 @@ namespace Advocate
 		/// </summary>
 		void DeleteFromClients(string name)
 		{
-			if(this.cbClient.SelectedItem.ToString()=="New Entry")
+			if(this.cbPerson.SelectedItem.ToString()=="New Entry")
 				return;
 			MSExcel.Application Excel = null;
 			try
@@ -551,7 +551,7 @@ namespace Advocate
 				releaseObject(Excel);
 				Excel = null;
 				Cache.GetClientsList().Remove(this.tbName.Text);
-				this.cbClient.Items.Remove(this.cbClient.SelectedItem.ToString());
+				this.cbPerson.Items.Remove(this.cbPerson.SelectedItem.ToString());
 				this.tbName.Text="";
 				this.lbEmail.Items.Clear();
 				this.lbMobile.Items.Clear();
@@ -559,7 +559,7 @@ namespace Advocate
 				this.rtbAddress.Text="";
 				this.tbEmail.Text="";
 				this.tbMobile.Text="";
-				this.cbClient.SelectedItem="New Entry";
+				this.cbPerson.SelectedItem="New Entry";
 				MessageBox.Show("Entry Deleted","Status");
 			}
 			catch(Exception ex)
@@ -576,14 +576,14 @@ namespace Advocate
 			}
 		}
 		/// <summary>
-		/// Fills cbClient with the names from both workbooks, skipping each header row. One Excel
+		/// Fills cbPerson with the names from both workbooks, skipping each header row. One Excel
 		/// instance opens both files and is quit only after the second. If either file is missing
 		/// in the current directory, the load stops there.
 		/// </summary>
 		void PersonLoad(object sender, EventArgs e)
 		{
-			// cbClient is sorted, so "New Entry" is selected by value rather than position.
-			this.cbClient.Items.Add("New Entry");
+			// cbPerson is sorted, so "New Entry" is selected by value rather than position.
+			this.cbPerson.Items.Add("New Entry");
 			this.cbTitle.SelectedIndex=0;
 			MSExcel.Application Excel = null;
 			try
@@ -600,7 +600,7 @@ namespace Advocate
 				MSExcel.Range range = ws.UsedRange;
 				for(int i=2;i<=range.Rows.Count;i++)
 				{
-					this.cbClient.Items.Add(((MSExcel.Range) ws.Cells[i,1]).Value);
+					this.cbPerson.Items.Add(((MSExcel.Range) ws.Cells[i,1]).Value);
 				}
 				workBook.Close(true,null,null);
 				releaseObject(ws);
@@ -614,7 +614,7 @@ namespace Advocate
 				range = ws.UsedRange;
 				for(int i=2;i<=range.Rows.Count;i++)
 				{
-					this.cbClient.Items.Add(((MSExcel.Range) ws.Cells[i,1]).Value);
+					this.cbPerson.Items.Add(((MSExcel.Range) ws.Cells[i,1]).Value);
 				}
 				workBook.Close(true,null,null);
 				Excel.Quit();
@@ -636,7 +636,7 @@ namespace Advocate
 				}
 				// Selecting "New Entry" raises SelectedIndexChanged, which clears the form and returns
 				// before opening any workbook. This runs after a missing file's return too.
-				this.cbClient.SelectedItem="New Entry";
+				this.cbPerson.SelectedItem="New Entry";
 				this.cbCategory.SelectedIndex=0;
 			}
 		}

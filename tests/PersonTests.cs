@@ -28,7 +28,7 @@ namespace Advocate.Tests {
     }
 
     private void Choose(string name) {
-      Control<ComboBox>("cbClient").SelectedItem = name;
+      Control<ComboBox>("cbPerson").SelectedItem = name;
     }
 
     private string[] Items(string list) {
@@ -38,7 +38,7 @@ namespace Advocate.Tests {
     [Fact]
     public void LoadListsEveryPersonAndChoosingOneFillsTheFields() {
       Assert.Equal(new[] { "Kumar", "Mehta", "New Entry" },
-        Control<ComboBox>("cbClient").Items.Cast<object>().Select(o => o.ToString()).ToArray());
+        Control<ComboBox>("cbPerson").Items.Cast<object>().Select(o => o.ToString()).ToArray());
 
       Choose("Kumar");
       Assert.Equal("Kumar", Control<TextBox>("tbName").Text);
@@ -58,7 +58,7 @@ namespace Advocate.Tests {
       System.IO.File.Delete("Clients.xls");
       using(Person other = new Person()) {
         Dismiss(() => other.Show());
-        Assert.Equal("New Entry", Field<ComboBox>(other, "cbClient").SelectedItem);
+        Assert.Equal("New Entry", Field<ComboBox>(other, "cbPerson").SelectedItem);
         Assert.Empty(Dismiss(() => Call(other, "BtnDeleteClick", other, EventArgs.Empty)));
       }
     }
@@ -75,7 +75,7 @@ namespace Advocate.Tests {
       Assert.Contains("Rao", Cache.GetClientsList().ToArray());
       Assert.Equal(3, Cache.GetClientIdMap()["Rao"]);
       Assert.Equal("Rao", Cache.GetIdClientMap()["3"]);
-      Assert.Contains("Rao", Control<ComboBox>("cbClient").Items.Cast<object>());
+      Assert.Contains("Rao", Control<ComboBox>("cbPerson").Items.Cast<object>());
     }
 
     [Fact]
@@ -109,7 +109,7 @@ namespace Advocate.Tests {
       Choose("Mehta");
       Dismiss(() => Click("BtnDeleteClick"));
       Assert.Empty(ReadBook("Advocates.xls"));
-      Assert.DoesNotContain("Mehta", Control<ComboBox>("cbClient").Items.Cast<object>());
+      Assert.DoesNotContain("Mehta", Control<ComboBox>("cbPerson").Items.Cast<object>());
       Assert.Single(ReadBook("Clients.xls"));
     }
 
